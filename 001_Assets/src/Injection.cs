@@ -1,0 +1,69 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+public class Injection : MonoBehaviour
+{
+	bool detected = false;
+	Vector3 initialPosition ;
+	Vector2 offset ;
+	public GameObject collid;
+	public GameObject InjectionAnim;
+	public GameObject Indication;
+	private Animator OwnAnim;
+	public GameObject Fake;
+	// Use this for initialization
+	void Start ()
+	{
+		initialPosition = transform.position;
+		if (Fake.activeInHierarchy == false)
+			initialPosition.x -= 12.69f;
+		OwnAnim = (Animator)GetComponent (typeof(Animator));
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		if (Input.touchCount == 1) {
+			Vector3 wp = Camera.main.ScreenToWorldPoint (Input.GetTouch (0).position);
+			Vector2 touchPos = new Vector2 (wp.x, wp.y);
+			if (Input.GetTouch (0).phase == TouchPhase.Began && detected == false && GetComponent<Collider2D> () == Physics2D.OverlapPoint (touchPos)) {
+				OwnAnim.SetFloat ("IdleToPop", 0);
+				OwnAnim.SetFloat ("PopToIdle", 1);
+				if(AppController.isMusic)
+					AppController.ClickSound();
+				offset = new Vector2 (transform.position.x - touchPos.x, transform.position.y - touchPos.y);
+				detected = true;
+			}
+			if (detected == true) {
+				transform.position = new Vector3 (touchPos.x + offset.x, touchPos.y + offset.y, transform.position.z);
+				if(GameController.NextObject==3)
+					Indication.SetActive (true);
+			}
+			if (Input.GetTouch (0).phase == TouchPhase.Ended || Input.GetTouch (0).phase == TouchPhase.Canceled) {
+				if (detected == true) {
+					Indication.SetActive (false);
+					if (gameObject.GetComponent<Renderer> ().bounds.Intersects (collid.GetComponent<Renderer> ().bounds) && GameController.NextObject == 3) {
+						InjectionAnim.SetActive (true);
+						gameObject.SetActive (false);
+						GameController.NextObject ++;
+						GameController.AnimsCount++;
+					}
+					if(GameController.AnimsCount>=10)
+					{
+						OwnAnim.SetFloat ("IdleToPop", 0);
+						OwnAnim.SetFloat ("PopToIdle", 1);
+					}
+					else
+					{
+						OwnAnim.SetFloat ("IdleToPop", 1);
+						OwnAnim.SetFloat ("PopToIdle", 0);
+					}
+				}
+				transform.position = initialPosition;
+				detected = false;
+			}
+		}
+	}
+}

@@ -1,0 +1,8 @@
+public enum IAPEngagementType
+{
+	NONE,
+	OVERLAY,
+	END_CARD,
+	AUTOMATIC
+
+}
