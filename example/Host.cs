@@ -39,8 +39,11 @@ public static class Host
 			}
 			else if (verb == "show" && words.Length == 2)
 			{
-				var g = Engine.Objects.FirstOrDefault(o => o.name == words[1]) ?? throw new KeyNotFoundException(words[1]);
-				Engine.Out.WriteLine(g.name + " " + (Vector2)g.transform.position + (g.activeInHierarchy ? " active" : " hidden"));
+				var found = Engine.Objects.Where(o => o.name == words[1]).ToList();
+				if (found.Count == 0)
+					throw new KeyNotFoundException(words[1]);
+				foreach (var g in found)
+					Engine.Out.WriteLine(g.name + " " + (Vector2)g.transform.position + (g.activeInHierarchy ? " active" : " hidden"));
 			}
 			else
 				throw new FormatException();

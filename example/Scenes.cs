@@ -6,13 +6,14 @@ public static partial class Scenes
 {
 	public static Dictionary<string, int> Levels = new Dictionary<string, int>
 	{
-		["splash"] = 0, ["menu"] = 1, ["flysplash"] = 9,
+		["splash"] = 0, ["menu"] = 1, ["fly"] = 3, ["flysplash"] = 9,
 	};
 
 	public static void Register()
 	{
 		Engine.Scenes[0] = Splash;
 		Engine.Scenes[1] = Menu;
+		Engine.Scenes[3] = Mosquito;
 		Engine.Scenes[9] = FlySplash;
 	}
 
@@ -29,6 +30,23 @@ public static partial class Scenes
 		var g = Make(name, x, y, parent, active);
 		g.AddComponent<Collider2D>().size = new Vector2(width, height);
 		return g;
+	}
+
+	static GameObject Trigger(string name, float x, float y, float width, float height, string tag, GameObject parent = null)
+	{
+		var g = Box(name, x, y, width, height, parent);
+		g.GetComponent<Collider2D>().isTrigger = true;
+		g.tag = tag;
+		return g;
+	}
+
+	static GameObject[] Digits(string name, float x, GameObject score)
+	{
+		var place = Make(name, x, 0, score);
+		var digits = new GameObject[10];
+		for (int i = 0; i < 10; i++)
+			digits[i] = Make(i.ToString(), 0, 0, place, false);
+		return digits;
 	}
 
 	static AudioSource Sound(string name, GameObject parent = null)
