@@ -6,14 +6,16 @@ public static partial class Scenes
 {
 	public static Dictionary<string, int> Levels = new Dictionary<string, int>
 	{
-		["splash"] = 0, ["menu"] = 1, ["fly"] = 3, ["flysplash"] = 9,
+		["splash"] = 0, ["menu"] = 1, ["pets"] = 2, ["fly"] = 3, ["runner"] = 4, ["flysplash"] = 9,
 	};
 
 	public static void Register()
 	{
 		Engine.Scenes[0] = Splash;
 		Engine.Scenes[1] = Menu;
+		Engine.Scenes[2] = Pets;
 		Engine.Scenes[3] = Mosquito;
+		Engine.Scenes[4] = Runner;
 		Engine.Scenes[9] = FlySplash;
 	}
 
