@@ -6,7 +6,8 @@ public static partial class Scenes
 {
 	public static Dictionary<string, int> Levels = new Dictionary<string, int>
 	{
-		["splash"] = 0, ["menu"] = 1, ["pets"] = 2, ["fly"] = 3, ["runner"] = 4, ["flysplash"] = 9,
+		["splash"] = 0, ["menu"] = 1, ["pets"] = 2, ["fly"] = 3, ["runner"] = 4,
+		["monkey1"] = 5, ["monkey2"] = 6, ["monkey3"] = 7, ["flysplash"] = 9,
 	};
 
 	public static void Register()
@@ -16,6 +17,11 @@ public static partial class Scenes
 		Engine.Scenes[2] = Pets;
 		Engine.Scenes[3] = Mosquito;
 		Engine.Scenes[4] = Runner;
+		for (int level = 1; level <= 3; level++)
+		{
+			int monkeyLevel = level;
+			Engine.Scenes[4 + level] = () => Monkeys(monkeyLevel);
+		}
 		Engine.Scenes[9] = FlySplash;
 	}
 

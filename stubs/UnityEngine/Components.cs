@@ -124,10 +124,10 @@ namespace UnityEngine
 			if (clip == null || speed <= 0 || time > clip.length)
 				return;
 			float from = time, to = time + Time.deltaTime * speed;
+			time = to < clip.length ? to : clip.loop ? 0 : float.MaxValue;
 			foreach (var e in clip.events)
 				if (e.time >= from && (e.time < to || to >= clip.length && e.time <= clip.length) && gameObject.activeInHierarchy)
 					gameObject.SendMessage(e.method);
-			time = to < clip.length ? to : clip.loop ? 0 : float.MaxValue;
 		}
 	}
 

@@ -55,9 +55,7 @@ namespace UnityEngine
 			if (Scenes.TryGetValue(level, out var build))
 				build();
 			building = false;
-			foreach (var g in objects.Skip(first).ToList())
-				if (g.activeInHierarchy)
-					Wake(g);
+			WakeAll(objects.Skip(first));
 		}
 
 		public static GameObject Prefab(GameObject original)
@@ -108,9 +106,15 @@ namespace UnityEngine
 		{
 			if (building || !objects.Contains(g))
 				return;
-			foreach (var o in g.Tree())
-				if (o.activeInHierarchy)
-					Wake(o);
+			WakeAll(g.Tree());
+		}
+
+		static void WakeAll(IEnumerable<GameObject> tree)
+		{
+			foreach (var g in tree.Where(o => o.activeInHierarchy).ToList())
+				if (g.activeInHierarchy)
+					foreach (var c in g.components.ToList())
+						c.OnActivate();
 		}
 
 		internal static void Send(MonoBehaviour b, string method, params object[] args)
@@ -142,12 +146,6 @@ namespace UnityEngine
 		static IEnumerable<Component> Live()
 		{
 			return objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components);
-		}
-
-		static void Wake(GameObject g)
-		{
-			foreach (var c in g.components.ToList())
-				c.OnActivate();
 		}
 
 		static GameObject Root(GameObject g)
