@@ -7,7 +7,7 @@ public static partial class Scenes
 	public static Dictionary<string, int> Levels = new Dictionary<string, int>
 	{
 		["splash"] = 0, ["menu"] = 1, ["pets"] = 2, ["fly"] = 3, ["runner"] = 4,
-		["monkey1"] = 5, ["monkey2"] = 6, ["monkey3"] = 7, ["flysplash"] = 9,
+		["monkey1"] = 5, ["monkey2"] = 6, ["monkey3"] = 7, ["doctor"] = 8, ["flysplash"] = 9,
 	};
 
 	public static void Register()
@@ -22,6 +22,7 @@ public static partial class Scenes
 			int monkeyLevel = level;
 			Engine.Scenes[4 + level] = () => Monkeys(monkeyLevel);
 		}
+		Engine.Scenes[8] = Doctor;
 		Engine.Scenes[9] = FlySplash;
 	}
 

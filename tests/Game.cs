@@ -25,14 +25,16 @@ public static class Game
 		setup?.Invoke();
 		Scenes.Register();
 		Host.Start(Scenes.Levels[scene]);
-		return output.ToString();
+		return Play();
 	}
 
+	// Plays the commands and returns what was printed since the last call.
 	public static string Play(params string[] commands)
 	{
-		output.GetStringBuilder().Clear();
 		foreach (var c in commands)
 			Host.Command(c);
-		return output.ToString();
+		string printed = output.ToString();
+		output.GetStringBuilder().Clear();
+		return printed;
 	}
 }
