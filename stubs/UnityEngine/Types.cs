@@ -43,7 +43,7 @@ namespace UnityEngine
 
 	public struct Color
 	{
-		public float r, g, b, a;
+		public float r, g, b;
 	}
 
 	public struct Bounds
