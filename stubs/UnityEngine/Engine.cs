@@ -125,17 +125,12 @@ namespace UnityEngine
 			try
 			{
 				if (m.Invoke(b, args) is IEnumerator routine)
-					StartCoroutine(b, routine);
+					Step(b, routine);
 			}
 			catch (TargetInvocationException e)
 			{
 				Error(e.InnerException);
 			}
-		}
-
-		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine)
-		{
-			Step(owner, routine);
 		}
 
 		internal static IEnumerable<Collider2D> Colliders()
@@ -163,7 +158,7 @@ namespace UnityEngine
 			g.transform.parent?.children.Remove(g.transform);
 		}
 
-		static void Step(MonoBehaviour owner, IEnumerator routine)
+		internal static void Step(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (!owner.gameObject.activeInHierarchy || !objects.Contains(owner.gameObject))
 				return;

@@ -148,7 +148,7 @@ namespace UnityEngine
 
 		public void StartCoroutine(IEnumerator routine)
 		{
-			Engine.StartCoroutine(this, routine);
+			Engine.Step(this, routine);
 		}
 
 		internal override void OnActivate()
