@@ -84,7 +84,7 @@ namespace UnityEngine
 					Send(b, "Start");
 				}
 			foreach (var b in scripts)
-				if (b.started && b.gameObject.activeInHierarchy)
+				if (b.started && b.enabled && b.gameObject.activeInHierarchy)
 					Send(b, "Update");
 			foreach (var r in routines.ToList())
 				if (Time.time >= r.until)

@@ -144,6 +144,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
+		public bool enabled = true;
 		internal bool awoken, started;
 
 		public void StartCoroutine(IEnumerator routine)

@@ -34,6 +34,7 @@ public class Timer : MonoBehaviour {
 				i.SetActive(false);
 				lvlNumber++;
 				GetComponent<AudioSource>().Play();
+				enabled = false;
 			}else if (seconds==0 && AppController.score<20){
 			
 			
@@ -52,6 +53,7 @@ public class Timer : MonoBehaviour {
 				i.SetActive(false);
 				lvlNumber++;
 				GetComponent<AudioSource>().Play();
+				enabled = false;
 			}else if (seconds==0 && AppController.score<30){
 			
 			
@@ -70,6 +72,7 @@ public class Timer : MonoBehaviour {
 				congrates.SetActive(true);
 				i.SetActive(false);
 				GetComponent<AudioSource>().Play();
+				enabled = false;
 			} else if (seconds==0 && AppController.score<40){
 			
 			
