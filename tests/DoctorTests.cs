@@ -31,6 +31,8 @@ public class DoctorTests
 		Assert.Contains("+ Done", treatment);
 		Assert.Equal(13, GameController.AnimsCount);
 		Assert.Equal(6, GameController.NextObject);
+		Application.LoadLevel(8);
+		Assert.DoesNotContain("Exception", Game.Play("wait 0.1"));
 	}
 
 	[Fact]

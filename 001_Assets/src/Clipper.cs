@@ -26,7 +26,7 @@ public class Clipper : MonoBehaviour
 
 	void OnEnable(){
 	
-		if (num > 0) {
+		if (num > 0 && OwnAnim != null) {
 			OwnAnim.SetFloat ("IdleToPop", 0);
 			OwnAnim.SetFloat ("PopToIdle", 1);
 		}
