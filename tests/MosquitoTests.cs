@@ -28,6 +28,7 @@ public class MosquitoTests
 	public void MosquitoFlapsThroughGapsAndCrashesIntoAPipeKeepingTheBestScore()
 	{
 		Game.Start("fly");
+		Assert.DoesNotContain("Exception", Game.Play("wait 0.5"));
 		Assert.Contains("+ Mosquito", Game.Play("tap Tutorial", "wait 1.5"));
 		Assert.Equal(-2, GameObject.Find("Mosquito").transform.position.y);
 		string flight = FlyThrough(2);
@@ -94,7 +95,7 @@ public class MosquitoTests
 	}
 
 	[Fact]
-	public void PipesAndCloudsThatLeaveTheBackgroundAreDestroyed()
+	public void TheBackgroundChangesColourAndPipesAndCloudsThatLeaveItAreDestroyed()
 	{
 		Game.Start("fly");
 		Game.Play("tap Tutorial");
@@ -103,5 +104,7 @@ public class MosquitoTests
 		Assert.True(Engine.Objects.Count(g => g.name == "PipeTop") < Engine.Objects.Count(g => g.name == "Gap"));
 		Assert.Contains("- Cloud\n", output);
 		Assert.All(Engine.Objects.Where(g => g.tag == "enemy" || g.tag == "clouds"), g => Assert.True(g.transform.position.x > -7.5f));
+		Game.Play("wait 8.5");
+		Assert.Equal(100, GameObject.Find("Background").GetComponent<SpriteRenderer>().color.r);
 	}
 }

@@ -93,7 +93,8 @@ public class BackGround: MonoBehaviour {
 			tmp.b = val;
 			Item.color = tmp;
 		}
-		timer = 60;
+		if (timer == 0)
+			timer = 60;
 	}
 
 

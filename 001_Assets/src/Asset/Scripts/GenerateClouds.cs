@@ -36,7 +36,7 @@ public class GenerateClouds : MonoBehaviour {
 
 			if (num == 0)
 			{
-				if(num1 == 5)
+				if(num1 == 4)
 				{
 					y = Random.Range(-3,4);
 					Pos = new Vector2(6,y);

@@ -12,7 +12,7 @@ public class tut : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		if(Input.GetTouch(0).phase == TouchPhase.Began)
+		if(Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
 		
 		{
 			AppController.IsGameOver = false;
