@@ -6,7 +6,7 @@ public class Clipper : MonoBehaviour
 	bool detected = false;
 	Vector3 initialPosition ;
 	Vector2 offset ;
-	public static int num = 0;
+	public static int ClipCount = 0;
 	public GameObject collid;
 	public GameObject ThroneAnim;
 	public GameObject Indication;
@@ -15,7 +15,7 @@ public class Clipper : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		num = 0;
+		ClipCount = 0;
 		initialPosition = transform.position;
 		if (Fake.activeInHierarchy == false)
 			initialPosition.x -= 12.69f;
@@ -26,7 +26,7 @@ public class Clipper : MonoBehaviour
 
 	void OnEnable(){
 	
-		if (num > 0 && OwnAnim != null) {
+		if (ClipCount > 0 && OwnAnim != null) {
 			OwnAnim.SetFloat ("IdleToPop", 0);
 			OwnAnim.SetFloat ("PopToIdle", 1);
 		}
@@ -58,7 +58,7 @@ public class Clipper : MonoBehaviour
 					if (gameObject.GetComponent<Renderer> ().bounds.Intersects (collid.GetComponent<Renderer> ().bounds) && collid.activeInHierarchy) {
 						ThroneAnim.SetActive(true);
 						gameObject.SetActive(false);
-						num++;
+						ClipCount++;
 					}
 					if(GameController.AnimsCount>=1)
 					{
