@@ -18,9 +18,9 @@ public class BackGround: MonoBehaviour {
 			timer = 0;
 		}
 
-		int num = (int)(timer%60);
+		int seconds = (int)(timer%60);
 		
-		if (num == 40)
+		if (seconds == 40)
 		{
 			int val = 100;
 			Color tmp = Item.color;
@@ -41,7 +41,7 @@ public class BackGround: MonoBehaviour {
 			tmp.b = val;
 			Item.color = tmp;
 		}
-		else if(num == 30)
+		else if(seconds == 30)
 		{
 			int val = 0;
 			Color tmp = Item.color;
@@ -59,7 +59,7 @@ public class BackGround: MonoBehaviour {
 			Item.color = tmp;
 			
 		}
-		else if(num == 20)
+		else if(seconds == 20)
 		{
 			int val = 200;
 			Color tmp = Item.color;
@@ -76,7 +76,7 @@ public class BackGround: MonoBehaviour {
 			tmp.b = val;
 			Item.color = tmp;
 		}
-		else if(num == 10)
+		else if(seconds == 10)
 		{
 			int val = 255;
 			Color tmp = Item.color;

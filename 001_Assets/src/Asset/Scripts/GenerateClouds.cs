@@ -32,11 +32,11 @@ public class GenerateClouds : MonoBehaviour {
 			{
 				timer = 0;
 			}
-			int num1 = (int)(timer%60);
+			int seconds = (int)(timer%60);
 
 			if (num == 0)
 			{
-				if(num1 == 4)
+				if(seconds == 4)
 				{
 					y = Random.Range(-3,4);
 					Pos = new Vector2(6,y);
@@ -52,7 +52,7 @@ public class GenerateClouds : MonoBehaviour {
 			
 			if(num == 1)
 			{
-				if(num1 == 4)
+				if(seconds == 4)
 				{
 					y = Random.Range(-3,4);
 					Pos = new Vector2(6,y);
@@ -68,7 +68,7 @@ public class GenerateClouds : MonoBehaviour {
 			
 			if(num == 2)
 			{
-				if(num1 == 3)
+				if(seconds == 3)
 				{
 					y = Random.Range(-3,4);
 					Pos = new Vector2(6,y);
@@ -82,7 +82,7 @@ public class GenerateClouds : MonoBehaviour {
 				}
 			}
 			
-			if(num1 == 2)
+			if(seconds == 2)
 			{
 				timer = 5;
 				AppController.Creation = true;
