@@ -19,10 +19,10 @@ public class BestScores : MonoBehaviour {
 			AppController.FlyhighScore = AppController.Flyscore;
 		}
 
-		InHundreds = (int)AppController.FlyhighScore/100;
+		InHundreds = AppController.FlyhighScore/100;
 		AppController.FlyhighScore -=  InHundreds*100;
 		
-		InTens = (int)AppController.FlyhighScore/10;
+		InTens = AppController.FlyhighScore/10;
 		InZeros = AppController.FlyhighScore - InTens*10;
 	
 		AppController.FlyhighScore = InHundreds + InTens + InZeros;
